@@ -23,4 +23,16 @@ public class ModuleTests
 
         Assert.Contains("This product does not support blacklisting (yet).", output.ToString());
     }
+
+    [Fact]
+    public async Task TerminateUnregistersTheServerThatInitRegistered()
+    {
+        var module = new Pri2Module();
+        await module.Init();
+
+        Assert.IsType<Server>(ServerConnector.Server.Get());
+        await module.Terminate();
+
+        Assert.Null(ServerConnector.Server);
+    }
 }

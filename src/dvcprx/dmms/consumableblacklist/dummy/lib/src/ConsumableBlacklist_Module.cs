@@ -65,6 +65,7 @@ namespace Ixvera.Dvcprx.Dmms.ConsumableBlacklist
             return Schedule(
                     () =>
                     {
+                        Server.Unregister();
                         Server = null;
                         Dus.Trace2("Terminate", "DUS");
                     });
