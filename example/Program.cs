@@ -9,8 +9,9 @@ var module = new Pri2Module();
 await module.Init();
 await module.Connect();
 
+var entries = int.Parse(args[1]);
 var blacklist = new List<ConsumableBlacklistEntry>();
-for (int i = 0; i < int.Parse(args[1]); i++)
+for (int i = 0; i < entries; i++)
 {
     blacklist.Add(new ConsumableBlacklistEntry());
 }
