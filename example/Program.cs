@@ -9,9 +9,9 @@ var module = new Pri2Module();
 await module.Init();
 await module.Connect();
 
-var entries = int.Parse(args[1]);
+var entryCount = int.Parse(args[1]);
 var blacklist = new List<ConsumableBlacklistEntry>();
-for (int i = 0; i < entries; i++)
+for (int i = 0; i < entryCount; i++)
 {
     blacklist.Add(new ConsumableBlacklistEntry());
 }
